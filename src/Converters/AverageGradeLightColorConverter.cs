@@ -1,0 +1,10 @@
+namespace LormeVex.EsDnevnikMob.Converters
+{
+    public class AverageGradeLightColorConverter : GradeLiteColorConverter
+    {
+        protected override int ToGrade(object value)
+        {
+            return base.ToGrade(new AverageTotalGradeConverter().Convert(value, typeof(int), null, null));
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace LormeVex.EsDnevnikMob.Models
+{
+    public class AbsentStatus
+    {
+        public TimeLineEvent[] Absents { get; set; }
+    }
+}

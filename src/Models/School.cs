@@ -1,0 +1,7 @@
+namespace LormeVex.EsDnevnikMob.Models
+{
+    public class School
+    {
+        public string SchoolName { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+// Stand-in for Prism: a command that runs an action with the command's parameter.
+using System;
+using System.Windows.Input;
+
+namespace Prism.Commands
+{
+    public class DelegateCommand<T> : ICommand
+    {
+        private readonly Action<T> _executeMethod;
+
+        public DelegateCommand(Action<T> executeMethod)
+        {
+            _executeMethod = executeMethod;
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { }
+            remove { }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return true;
+        }
+
+        public void Execute(object parameter)
+        {
+            _executeMethod((T)parameter);
+        }
+    }
+}
