@@ -6,6 +6,7 @@ namespace LormeVex.EsDnevnikMob.Converters
 {
     /// <summary>
     /// Grade 1..5 (a number or its text) -> its colour; any other grade -> the colour of descriptive grades.
+    /// A number that has no colour in Colors gets the first one.
     /// </summary>
     public class GradeColorConverter : IValueConverter
     {
@@ -16,7 +17,7 @@ namespace LormeVex.EsDnevnikMob.Converters
 
         protected virtual int ToGrade(object value)
         {
-            return int.TryParse(value?.ToString(), out var grade) && grade >= 1 && grade <= 5 ? grade : 0;
+            return int.TryParse(value?.ToString(), out var grade) && grade > 0 && grade < Colors.Length ? grade : 0;
         }
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
