@@ -11,7 +11,6 @@ namespace LormeVex.EsDnevnikMob.ViewModels
     {
         private readonly INavigationService _navigationService;
         private readonly IEsDnevnikService _esDnevnikService;
-        private string _title = "Е-дневник";
         private string _username;
         private string _password;
         private bool _isLogging;
@@ -26,11 +25,7 @@ namespace LormeVex.EsDnevnikMob.ViewModels
             AppearingCommand = new DelegateCommand(() => IsLogging = false);
         }
 
-        public string Title
-        {
-            get { return _title; }
-            set { SetProperty(ref _title, value); }
-        }
+        public string Title { get; } = "Е-дневник";
 
         public string Username
         {

@@ -12,7 +12,6 @@ namespace LormeVex.EsDnevnikMob.ViewModels
     {
         private readonly INavigationService _navigationService;
         private readonly IEsDnevnikService _esDnevnikService;
-        private string _title = "Ученици";
         private List<Student> _students;
         private Student _selectedStudent;
         private bool _isBussy;
@@ -24,11 +23,7 @@ namespace LormeVex.EsDnevnikMob.ViewModels
             ItemTappedCommand = new DelegateCommand<ListView>(OnItemTapped);
         }
 
-        public string Title
-        {
-            get { return _title; }
-            set { SetProperty(ref _title, value); }
-        }
+        public string Title { get; } = "Ученици";
 
         public List<Student> Students
         {
