@@ -1,6 +1,7 @@
 // Stand-in for the phone: starts App on the platform stand-in, raises Appearing and Disappearing as pages come and go,
 // shows the current page as text and takes the user's commands: type, tap, row, back.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading;
@@ -124,14 +125,17 @@ namespace LormeVex.EsDnevnikMob.Host
                     screen.AppendLine("(...)");
                     break;
                 case ListView list:
+                    // Rows appear after the whole list is shown, so rows that a fetch adds at once show on the next screen.
+                    var shownCells = new List<Cell>();
                     for (var i = 0; i < list.TemplatedItems.Count; i++)
                     {
                         var cell = (ViewCell)list.TemplatedItems[i];
                         var row = new StringBuilder();
                         Show(cell.View, row);
                         screen.AppendLine($"{list.StyleId} {i}: {row.ToString().TrimEnd().Replace(Environment.NewLine, " | ")}");
-                        list.SendCellAppearing(cell);
+                        shownCells.Add(cell);
                     }
+                    shownCells.ForEach(list.SendCellAppearing);
                     break;
                 default:
                     foreach (var child in ((IElementController)element).LogicalChildren)
